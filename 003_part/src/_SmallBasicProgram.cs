@@ -24,6 +24,7 @@ internal sealed class _SmallBasicProgram {
         // and the loop all read progdir, numsnowballs and the arrays it fills. When mainloop
         // returns after the clock reaches zero, everything is rebuilt for the next round.
         while (true) {
+            Microsoft.SmallBasic.Library.GraphicsWindow.Clear();
             setupvariables();
             loadimages();
             setupscreen();
@@ -136,7 +137,6 @@ internal sealed class _SmallBasicProgram {
         }
     }
     internal static void setupscreen() {
-        Microsoft.SmallBasic.Library.GraphicsWindow.Clear();
         Microsoft.SmallBasic.Library.GraphicsWindow.Width = (Microsoft.SmallBasic.Library.Primitive)800d;
         Microsoft.SmallBasic.Library.GraphicsWindow.Height = (Microsoft.SmallBasic.Library.Primitive)600d;
         Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Ariel";
