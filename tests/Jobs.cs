@@ -22,22 +22,18 @@ public class Snowman001
         }
     }
 
-    [Fact]
-    public void ZAndXMoveTheSnowmanOnePixelWithin20To700()
+    [Theory]
+    [InlineData(Keys.Z, 360, 359)]
+    [InlineData(Keys.Z, 20, 20)]
+    [InlineData(Keys.X, 360, 361)]
+    [InlineData(Keys.X, 700, 700)]
+    public void ZAndXMoveTheSnowmanOnePixelWithin20To700(Keys key, double from, double to)
     {
         part.Run("setupvariables");
-        GraphicsWindow.Press(Keys.Z);
+        part["snowman1x"] = from;
+        GraphicsWindow.Press(key);
         part.Run("checkkeypress");
-        Assert.Equal(359, part.Number("snowman1x"));
-        part["snowman1x"] = 20;
-        part.Run("checkkeypress");
-        Assert.Equal(20, part.Number("snowman1x"));
-        GraphicsWindow.Press(Keys.X);
-        part.Run("checkkeypress");
-        Assert.Equal(21, part.Number("snowman1x"));
-        part["snowman1x"] = 700;
-        part.Run("checkkeypress");
-        Assert.Equal(700, part.Number("snowman1x"));
+        Assert.Equal(to, part.Number("snowman1x"));
     }
 
     [Fact]

@@ -54,11 +54,6 @@ namespace Microsoft.SmallBasic.Library
             return -a.ToNumber();
         }
 
-        public static Primitive operator *(Primitive a, Primitive b)
-        {
-            return a.ToNumber() * b.ToNumber();
-        }
-
         public static Primitive operator /(Primitive a, Primitive b)
         {
             return a.ToNumber() / b.ToNumber();
@@ -140,7 +135,7 @@ namespace Microsoft.SmallBasic.Library
 
         public override int GetHashCode()
         {
-            return ToString().ToUpperInvariant().GetHashCode();
+            return ToNumber().GetHashCode();
         }
 
         private bool Same(Primitive other)
