@@ -19,7 +19,7 @@ namespace Microsoft.SmallBasic.Library
         private bool changed;
 
         /// <summary>The inner size asked for, which the form's own ClientSize only reaches later under X.</summary>
-        internal Size Client;
+        internal Size Client { get; set; }
 
         private Window()
         {
