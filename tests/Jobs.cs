@@ -40,8 +40,8 @@ public class Snowman001
     public void ABallOnTheSnowmanCountsAHitAndGoesBackUp()
     {
         part.Run("setupvariables");
-        part.SetItem("snowballx", 1, 360);
-        part.SetItem("snowbally", 1, 540);
+        part.SetElement("snowballx", 1, 360);
+        part.SetElement("snowbally", 1, 540);
         part.Run("collisiondetection");
         Assert.Equal(1, part.Number("collisions"));
         Assert.Equal(20, part.Element("snowbally", 1));
@@ -50,7 +50,7 @@ public class Snowman001
     [Fact]
     public void ATickLowersTheClockFrom31AndStopsAtZero()
     {
-        part.Run("setupscreen", "setupvariables", "time");
+        part.Run("setupvariables", "setupscreen", "time");
         Assert.Equal("30", part["clock"].ToString());
         part["clock"] = 0;
         part.Run("time");
@@ -148,7 +148,7 @@ public class Snowman003
         part.Run("setupvariables", "loadimages", "setupscreen");
         part["ourclock"] = 0;
         part["collisions"] = 5;
-        part.SetItem("snowbally", 1, 300);
+        part.SetElement("snowbally", 1, 300);
         GraphicsWindow.Clear();
         part.Run("setupvariables", "loadimages", "setupscreen", "showsnowballs");
         Assert.Equal(10, part.Number("ourclock"));

@@ -33,7 +33,7 @@ internal sealed class Part
         return Primitive.GetArrayValue(this[array], index).ToNumber();
     }
 
-    internal void SetItem(string array, int index, Primitive value)
+    internal void SetElement(string array, int index, Primitive value)
     {
         this[array] = Primitive.SetArrayValue(value, this[array], index);
     }

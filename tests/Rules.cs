@@ -10,15 +10,15 @@ public class Rules
     public void BallsWrapSidewaysAndFallBackToTheTop(string name, string move)
     {
         Part part = Setup(name);
-        part.SetItem("snowballdir", 1, 0);
-        part.SetItem("snowbally", 1, 100);
-        part.SetItem("snowballx", 1, 761);
+        part.SetElement("snowballdir", 1, 0);
+        part.SetElement("snowbally", 1, 100);
+        part.SetElement("snowballx", 1, 761);
         part.Run(move);
         Assert.Equal(20, part.Element("snowballx", 1));
-        part.SetItem("snowballx", 1, 19);
+        part.SetElement("snowballx", 1, 19);
         part.Run(move);
         Assert.Equal(760, part.Element("snowballx", 1));
-        part.SetItem("snowbally", 1, 551);
+        part.SetElement("snowbally", 1, 551);
         part.Run(move);
         Assert.Equal(0, part.Element("snowbally", 1));
         Assert.InRange(part.Element("snowballx", 1), 1, 780);
@@ -35,8 +35,8 @@ public class Rules
         double[,] balls = { { 360 - reach, top + 1 }, { 360 + reach, top + 1 }, { 360, top }, { 361 - reach, top + 1 }, { 359 + reach, top + 1 } };
         for (int f = 1; f <= 5; f++)
         {
-            part.SetItem("snowballx", f, balls[f - 1, 0]);
-            part.SetItem("snowbally", f, balls[f - 1, 1]);
+            part.SetElement("snowballx", f, balls[f - 1, 0]);
+            part.SetElement("snowbally", f, balls[f - 1, 1]);
         }
         part.Run("collisiondetection");
         Assert.Equal(2, part.Number("collisions"));
