@@ -84,14 +84,8 @@ namespace Microsoft.SmallBasic.Library
         /// <summary>Wipes the drawings and the shapes.</summary>
         public static void Clear()
         {
-            Window.Change(window =>
-            {
-                window.Shapes.Clear();
-                using (var graphics = Graphics.FromImage(window.Drawings))
-                {
-                    graphics.Clear(Color.Transparent);
-                }
-            });
+            Window.Change(window => window.Shapes.Clear());
+            Window.Draw(graphics => graphics.Clear(Color.Transparent));
         }
 
         internal static void Press(Keys key)
