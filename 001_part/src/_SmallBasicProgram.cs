@@ -52,7 +52,7 @@ internal sealed class _SmallBasicProgram
     {
         GraphicsWindow.Width = 800;
         GraphicsWindow.Height = 600;
-        GraphicsWindow.FontName = "Ariel";
+        GraphicsWindow.FontName = "Arial";
         GraphicsWindow.FontBold = "True";
         GraphicsWindow.FontSize = 48;
     }

@@ -139,7 +139,7 @@ internal sealed class _SmallBasicProgram {
     internal static void setupscreen() {
         Microsoft.SmallBasic.Library.GraphicsWindow.Width = (Microsoft.SmallBasic.Library.Primitive)800d;
         Microsoft.SmallBasic.Library.GraphicsWindow.Height = (Microsoft.SmallBasic.Library.Primitive)600d;
-        Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Ariel";
+        Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Arial";
         Microsoft.SmallBasic.Library.GraphicsWindow.FontBold = (Microsoft.SmallBasic.Library.Primitive)"True";
         Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = (Microsoft.SmallBasic.Library.Primitive)48d;
         // Drawn after Clear so the picture stays as background for the round.
@@ -253,7 +253,7 @@ internal sealed class _SmallBasicProgram {
     /// both. The white boxes and font size 48 match what time uses when it redraws them.
     /// </summary>
     internal static void startscreen() {
-        Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Ariel";
+        Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Arial";
         Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = (Microsoft.SmallBasic.Library.Primitive)64d;
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = (Microsoft.SmallBasic.Library.Primitive)"blue";
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText((Microsoft.SmallBasic.Library.Primitive)130d, (Microsoft.SmallBasic.Library.Primitive)235d, (Microsoft.SmallBasic.Library.Primitive)"Happy Christmas!");

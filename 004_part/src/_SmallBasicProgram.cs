@@ -173,11 +173,11 @@ internal sealed class _SmallBasicProgram {
   internal static void setupscreen() {
     Microsoft.SmallBasic.Library.GraphicsWindow.Width = (Microsoft.SmallBasic.Library.Primitive)800;
     Microsoft.SmallBasic.Library.GraphicsWindow.Height = (Microsoft.SmallBasic.Library.Primitive)600;
-    Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Ariel";
+    Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Arial";
     Microsoft.SmallBasic.Library.GraphicsWindow.FontBold = (Microsoft.SmallBasic.Library.Primitive)"True";
     Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = (Microsoft.SmallBasic.Library.Primitive)48;
     Microsoft.SmallBasic.Library.GraphicsWindow.DrawImage(santa1, (Microsoft.SmallBasic.Library.Primitive)290, (Microsoft.SmallBasic.Library.Primitive)20);
-    Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Ariel";
+    Microsoft.SmallBasic.Library.GraphicsWindow.FontName = (Microsoft.SmallBasic.Library.Primitive)"Arial";
     Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = (Microsoft.SmallBasic.Library.Primitive)64;
     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = (Microsoft.SmallBasic.Library.Primitive)"blue";
     Microsoft.SmallBasic.Library.GraphicsWindow.DrawText((Microsoft.SmallBasic.Library.Primitive)130, (Microsoft.SmallBasic.Library.Primitive)235, (Microsoft.SmallBasic.Library.Primitive)"Happy Christmas!");
