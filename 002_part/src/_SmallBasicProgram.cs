@@ -17,7 +17,7 @@ internal sealed class _SmallBasicProgram
     setupvariables();
     setupscreen();
     while (true) {
-      // Only a lowercase "m" ends the loop; the move keys are compared in uppercase.
+      // Text compares without regard to case, so pressing M (LastKey "M") ends the loop.
       if (!Primitive.ConvertToBoolean(GraphicsWindow.LastKey != "m")) {
         break;
       }
